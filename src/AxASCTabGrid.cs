@@ -16,7 +16,7 @@ namespace AxASCGridLib380
 	{
 		/// <summary>
 		/// The string passed to the base must match the Clsid attribute above. It differs from the
-		/// other grid only in its third group.
+		/// other grid only in its first group.
 		/// </summary>
 		public AxASCTabGrid() : 
 			base("00380003-d509-4a53-ae05-f52ffd0e2008")
